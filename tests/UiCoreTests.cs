@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using UI.Core.Config;
@@ -18,27 +19,14 @@ namespace FMB.Configurator.Tests
         {
         }
 
-        private class Pong
+        [Theory]
+        [InlineData(typeof(ByteTypeComparer), "256")]
+        [InlineData(typeof(UInt16TypeComparer), "65536")]
+        public void Comparers_CompareByParsedNumber(Type comparerType, string outOfRange)
         {
-        }
-
-        [Fact]
-        public void ByteTypeComparer_ComparesByParsedNumber()
-        {
-            var comparer = new ByteTypeComparer();
-            Assert.True(comparer.Compare("007", (byte)7));
-            Assert.False(comparer.Compare("256", "0"));
-            Assert.False(comparer.Compare("x", "x"));
-            Assert.True(comparer.Compare(null, null));
-            Assert.False(comparer.Compare(null, 1));
-        }
-
-        [Fact]
-        public void UInt16TypeComparer_ComparesByParsedNumber()
-        {
-            var comparer = new UInt16TypeComparer();
-            Assert.True(comparer.Compare(" 42", (ushort)42));
-            Assert.False(comparer.Compare("65536", "0"));
+            var comparer = (TypeComparerBase)Activator.CreateInstance(comparerType);
+            Assert.True(comparer.Compare(" 007", 7));
+            Assert.False(comparer.Compare(outOfRange, "0"));
             Assert.False(comparer.Compare("x", "x"));
             Assert.True(comparer.Compare(null, null));
             Assert.False(comparer.Compare(null, 1));
@@ -69,12 +57,12 @@ namespace FMB.Configurator.Tests
             var received = new List<string>();
             Messenger.Instance.Subscribe<Ping>(typeof(UiCoreTests), _ => received.Add("first ping"));
             Messenger.Instance.Subscribe<Ping>(typeof(UiCoreTests), _ => received.Add("ping"));
-            Messenger.Instance.Subscribe<Ping>(typeof(Pong), _ => received.Add("ping to pong"));
-            Messenger.Instance.Subscribe<Pong>(typeof(UiCoreTests), _ => received.Add("pong"));
+            Messenger.Instance.Subscribe<Ping>(typeof(string), _ => received.Add("ping to string"));
+            Messenger.Instance.Subscribe<string>(typeof(UiCoreTests), _ => received.Add("string"));
 
             Messenger.Instance.Send(new Ping());
 
-            Assert.Equal(new[] { "ping", "ping to pong" }, received.OrderBy(x => x));
+            Assert.Equal(new[] { "ping", "ping to string" }, received.OrderBy(x => x));
         }
     }
 }

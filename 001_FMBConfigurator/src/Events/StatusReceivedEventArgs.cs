@@ -21,9 +21,6 @@ namespace FMB.Configurator.Events
 
         public object Value { get; }
 
-        /// <summary>
-        /// True when the status came from the device itself.
-        /// </summary>
         public bool External { get; }
         #endregion
     }

@@ -17,9 +17,6 @@ namespace UI.Core.Config
         [XmlAttribute]
         public string Units { get; set; }
 
-        /// <summary>
-        /// The SMS event of this item; without one the item has no phone control.
-        /// </summary>
         [XmlAttribute]
         public string SmsEvent { get; set; }
 

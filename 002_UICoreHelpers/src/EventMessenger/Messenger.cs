@@ -13,7 +13,7 @@ namespace UI.Core.EventMessenger
         /// <summary>
         /// One handler per message type and subscriber type, so subscribing again replaces it.
         /// </summary>
-        private readonly Dictionary<(Type Message, Type Subscriber), Delegate> _handlers = new Dictionary<(Type Message, Type Subscriber), Delegate>();
+        private readonly Dictionary<(Type Message, Type Subscriber), Delegate> _handlers = new();
         #endregion
 
         #region Properties

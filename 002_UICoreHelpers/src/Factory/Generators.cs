@@ -23,19 +23,14 @@ namespace UI.Core.Factory
         #region Private functions
         private static object GenerateControl(UiControl uiControl)
         {
-            switch (uiControl.Type)
+            return uiControl.Type switch
             {
-                case ControlType.StateSwitch:
-                    return StateSwitchControl.Create(uiControl);
-                case ControlType.ComboBox:
-                    return ComboBoxControl.Create(uiControl);
-                case ControlType.DoubleUpDown:
-                    return DoubleUpDownControl.Create(uiControl.Id, uiControl, 0);
-                case ControlType.TextBox:
-                    return TextBoxControl.Create(uiControl.Id, uiControl, string.Empty);
-                default:
-                    return LabelControl.Create(uiControl.Id, uiControl.Caption);
-            }
+                ControlType.StateSwitch => StateSwitchControl.Create(uiControl),
+                ControlType.ComboBox => ComboBoxControl.Create(uiControl),
+                ControlType.DoubleUpDown => DoubleUpDownControl.Create(uiControl.Id, uiControl, 0),
+                ControlType.TextBox => TextBoxControl.Create(uiControl.Id, uiControl, string.Empty),
+                _ => LabelControl.Create(uiControl.Id, uiControl.Caption),
+            };
         }
         #endregion
     }
