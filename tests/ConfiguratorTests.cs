@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using FMB.Configurator.Events;
 using FMB.Configurator.IO;
@@ -6,59 +8,44 @@ using FMB.Configurator.LLs.CustomControl;
 using UI.Core.Config;
 using UI.Core.EventMessenger;
 using UI.Core.Events;
+using UI.Core.Factory.Controls;
 using Xunit;
 
 namespace FMB.Configurator.Tests
 {
     public class ConfiguratorTests
     {
-        private static UiControl Control(int id) => new UiControl { Id = id };
-
-        private static IoViewModel AssignedViewModel()
+        // The I/O page as the program builds it at start, from the configuration shipped beside it.
+        private static IoViewModel LoadedViewModel()
         {
             var viewModel = new IoViewModel();
-            var result = viewModel.AssignParameters(new IoConfiguration
-            {
-                Name = "Inputs",
-                UiControls = { new UiControl { Id = 9, Type = ControlType.TextBox } },
-                IoItems =
-                {
-                    new IoItem
-                    {
-                        IoId = 100, Name = "Voltage", Units = "V", SmsEvent = "Voltage SMS", SmsEventId = 1005,
-                        PriorityUiControl = Control(101), OperandUiControl = Control(104), EventOnlyUiControl = Control(106),
-                        PhoneUiControl = Control(0), TextUiControl = Control(0), LowLevelUiControl = Control(0),
-                        HighLevelUiControl = Control(0), AveragingConstantUiControl = Control(0),
-                    },
-                    new IoItem { IoId = 200, Name = "Ignition", PriorityUiControl = Control(201) },
-                },
-            });
+            var result = viewModel.AssignParameters(IoConfiguration.Load(Path.Combine(AppContext.BaseDirectory, "IoConfiguration.xml")));
             Assert.True(result.IsSuccess);
             return viewModel;
         }
 
         [Fact]
-        public void AssignParameters_TurnsItemsIntoRows()
+        public void AssignParameters_TurnsTheShippedConfigurationIntoRows()
         {
-            var model = AssignedViewModel().Model;
+            var model = LoadedViewModel().Model;
 
-            Assert.Equal("Inputs", model.Name);
-            Assert.Equal(9, Assert.IsType<UI.Core.Factory.Controls.TextBoxControl>(Assert.Single(model.Controls)).Property.Id);
+            Assert.Equal("Inputs and outputs", model.Name);
+            Assert.Equal(new[] { typeof(ComboBoxControl), typeof(DoubleUpDownControl) }, model.Controls.Select(x => x.GetType()));
             Assert.True(model.ShowUnits);
             Assert.True(model.ShowAvaragingConstant);
-            Assert.False(model.ShowValues);
-            var voltage = model.IoTrackItems[0];
-            Assert.Equal((100, "Voltage", "V"), ((int)voltage.Name.Key, voltage.Name.Text, voltage.Units.Text));
-            Assert.Equal((101, 4), (voltage.Priority.Property.Id, voltage.Priority.States.Count));
-            Assert.Equal((106, 2), (voltage.EventOnly.Property.Id, voltage.EventOnly.States.Count));
-            Assert.Equal(104, voltage.Operand.Property.Id);
-            Assert.Equal((5, 1005), (voltage.Phone.Property.Id, voltage.Text.Property.Id));
-            Assert.Equal((103, 102, 105), (voltage.LowLevel.Property.Id, voltage.HighLevel.Property.Id, voltage.AveragingConstant.Property.Id));
-            var ignition = model.IoTrackItems[1];
-            Assert.Equal("Ignition", ignition.Name.Text);
-            Assert.Null(ignition.Units);
-            Assert.Null(ignition.Phone);
-            Assert.Null(ignition.AveragingConstant);
+            Assert.Equal(4, model.IoTrackItems.Count);
+            var input = model.IoTrackItems[0];
+            Assert.Equal((100, "Digital input 1"), ((int)input.Name.Key, input.Name.Text));
+            Assert.Equal((100, 4), (input.Priority.Property.Id, input.Priority.States.Count));
+            Assert.Equal((104, 2), (input.EventOnly.Property.Id, input.EventOnly.States.Count));
+            Assert.Equal(101, input.Operand.Property.Id);
+            Assert.Null(input.Units);
+            var voltage = model.IoTrackItems[2];
+            Assert.Equal("mV", voltage.Units.Text);
+            Assert.Equal((123, 122, 125), (voltage.LowLevel.Property.Id, voltage.HighLevel.Property.Id, voltage.AveragingConstant.Property.Id));
+            Assert.Null(voltage.Phone);
+            var speed = model.IoTrackItems[3];
+            Assert.Equal((6130, 7130), (speed.Phone.Property.Id, speed.Text.Property.Id));
         }
 
         [Fact]
@@ -77,21 +64,21 @@ namespace FMB.Configurator.Tests
         [Fact]
         public void StatusReceived_UpdatesTheRowWithThatPriorityId()
         {
-            var model = AssignedViewModel().Model;
-            var voltage = model.IoTrackItems[0];
+            var model = LoadedViewModel().Model;
             var ignition = model.IoTrackItems[1];
+            var voltage = model.IoTrackItems[2];
 
             Messenger.Instance.Send(new StatusReceivedEventArgs(999, 1, true));
             Assert.False(model.ShowValues);
             Assert.Null(voltage.StatusValue);
 
-            Messenger.Instance.Send(new StatusReceivedEventArgs(201, 0, false));
+            Messenger.Instance.Send(new StatusReceivedEventArgs(110, 0, false));
             Assert.Equal(0, ignition.StatusValue);
             Assert.False(ignition.StatusAvaliable);
             Assert.False(model.ShowValues);
 
-            Messenger.Instance.Send(new StatusReceivedEventArgs(101, 12.5, true));
-            Assert.Equal(12.5, voltage.StatusValue);
+            Messenger.Instance.Send(new StatusReceivedEventArgs(120, 12500, true));
+            Assert.Equal(12500, voltage.StatusValue);
             Assert.True(voltage.StatusAvaliable);
             Assert.True(model.ShowValues);
         }

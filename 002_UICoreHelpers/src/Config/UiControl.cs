@@ -30,6 +30,7 @@ namespace UI.Core.Config
         [XmlAttribute]
         public ControlType Type { get; set; }
 
+        [XmlElement("Item")]
         public List<string> Items { get; set; } = new List<string>();
         #endregion
     }
