@@ -42,16 +42,16 @@ namespace FMB.Configurator.IO
             }
             Model.Name = configuration.Name;
             // Rows are appended to the existing list, so calling this twice duplicates them.
-            foreach (var e in configuration.IoItems)
+            foreach (var ioItem in configuration.IoItems)
             {
-                var i = new IoTrackItem
+                var item = new IoTrackItem
                 {
-                    Name = LabelControl.Create(e.IoId, e.Name),
+                    Name = LabelControl.Create(ioItem.IoId, ioItem.Name),
                 };
                 // One row with units is enough to turn the units column on for every row.
-                if (!string.IsNullOrEmpty(e.Units))
+                if (!string.IsNullOrEmpty(ioItem.Units))
                 {
-                    i.Units = LabelControl.Create(e.Units, e.Units);
+                    item.Units = LabelControl.Create(ioItem.Units, ioItem.Units);
 
                     if (!Model.ShowUnits)
                     {
@@ -60,55 +60,55 @@ namespace FMB.Configurator.IO
                 }
 
                 // Only rows with a priority control can later receive status values.
-                if (e.PriorityUiControl != null)
+                if (ioItem.PriorityUiControl != null)
                 {
-                    i.Priority = StateSwitchControl.Create(e.PriorityUiControl, 4);
+                    item.Priority = StateSwitchControl.Create(ioItem.PriorityUiControl, 4);
                 }
 
-                if (e.OperandUiControl != null)
+                if (ioItem.OperandUiControl != null)
                 {
-                    i.Operand = ComboBoxControl.Create(e.OperandUiControl);
+                    item.Operand = ComboBoxControl.Create(ioItem.OperandUiControl);
                 }
 
-                if (e.EventOnlyUiControl != null)
+                if (ioItem.EventOnlyUiControl != null)
                 {
-                    i.EventOnly = StateSwitchControl.Create(e.EventOnlyUiControl);
+                    item.EventOnly = StateSwitchControl.Create(ioItem.EventOnlyUiControl);
                 }
 
                 // The phone control depends on SmsEvent being set, not on PhoneUiControl; for an
                 // SmsEventId of 1005 its id is 5.
-                if (e.SmsEvent != null)
+                if (ioItem.SmsEvent != null)
                 {
-                    i.Phone = ComboBoxControl.Create(e.SmsEventId - 1000, e.PhoneUiControl, 0);
+                    item.Phone = ComboBoxControl.Create(ioItem.SmsEventId - 1000, ioItem.PhoneUiControl, 0);
                 }
 
-                if (e.TextUiControl != null)
+                if (ioItem.TextUiControl != null)
                 {
-                    i.Text = TextBoxControl.Create(e.SmsEventId, e.TextUiControl, string.Empty);
+                    item.Text = TextBoxControl.Create(ioItem.SmsEventId, ioItem.TextUiControl, string.Empty);
                 }
 
                 // Control ids come from the io id plus a fixed offset; an io id of 100 gives low
                 // 103, high 102 and averaging 105.
-                if(e.LowLevelUiControl != null)
+                if(ioItem.LowLevelUiControl != null)
                 {
-                    i.LowLevel = DoubleUpDownControl.Create(e.IoId+3, e.LowLevelUiControl, 0);
+                    item.LowLevel = DoubleUpDownControl.Create(ioItem.IoId+3, ioItem.LowLevelUiControl, 0);
                 }
                 
-                if(e.HighLevelUiControl != null)
+                if(ioItem.HighLevelUiControl != null)
                 {
-                    i.HighLevel = DoubleUpDownControl.Create(e.IoId + 2, e.HighLevelUiControl, 0);
+                    item.HighLevel = DoubleUpDownControl.Create(ioItem.IoId + 2, ioItem.HighLevelUiControl, 0);
                 }
                 
-                if(e.AveragingConstantUiControl != null)
+                if(ioItem.AveragingConstantUiControl != null)
                 {
-                    i.AveragingConstant = DoubleUpDownControl.Create(e.IoId + 5, e.AveragingConstantUiControl, 0);
+                    item.AveragingConstant = DoubleUpDownControl.Create(ioItem.IoId + 5, ioItem.AveragingConstantUiControl, 0);
 
                     if (!Model.ShowAvaragingConstant)
                     {
                         Model.ShowAvaragingConstant = true;
                     }
                 }
-                Model.IoTrackItems.Add(i);
+                Model.IoTrackItems.Add(item);
             }
             return Result.Ok();
         }
